@@ -24,8 +24,6 @@ public class MenuScript : MonoBehaviour {
 		
 
 
-        // Reset to 0 on every Start, so each menu load begins with music playing.
-        PlayerPrefs.SetInt ("isMusic",0);
 			BGM = GameObject.FindGameObjectWithTag ("BGM");
 			if(PlayerPrefs.GetInt("isMusic")==1){
 			BGM.GetComponent<AudioSource>().Pause();
