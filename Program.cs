@@ -1,5 +1,5 @@
-// The start: does the Unity player's part. It builds the menu scene, calls Start and one Update
-// as Unity does, then for each word the MenuScript method of that name and one Update (a frame).
+// The Unity player's part: builds the menu scene, then calls Start and the MenuScript method of
+// each word, each followed by one Update (a frame).
 using System.Linq;
 using System.Reflection;
 using UnityEngine;

@@ -98,6 +98,10 @@ public class MenuScript : MonoBehaviour {
             isAdShow = true;
         }
 	}
+	void OnDestroy () {
+		bannerView.Destroy();
+		interstitial.Destroy();
+	}
     private void RequestBanner()
     {
         string adUnitId = "YOUR_BANNER_AD_UNIT_ID";

@@ -1,5 +1,5 @@
-// Stand-in for the Google Mobile Ads plug-in, with no network: an ad loads at once when asked,
-// and Show writes a console line naming the ad shown.
+// Stand-in for the Google Mobile Ads plug-in, with no network: an ad loads at once, and Show and
+// Destroy write console lines.
 using System;
 
 namespace GoogleMobileAds.Api {
@@ -13,6 +13,7 @@ namespace GoogleMobileAds.Api {
 	public class BannerView(string adUnitId, AdSize size, AdPosition position) {
 		public void LoadAd(AdRequest request) { }
 		public void Show() => Console.WriteLine("BannerView.Show " + adUnitId);
+		public void Destroy() => Console.WriteLine("BannerView.Destroy");
 	}
 
 	public class InterstitialAd(string adUnitId) {
@@ -20,5 +21,6 @@ namespace GoogleMobileAds.Api {
 		public void LoadAd(AdRequest request) => loaded = true;
 		public bool IsLoaded() => loaded;
 		public void Show() => Console.WriteLine("InterstitialAd.Show " + adUnitId);
+		public void Destroy() => Console.WriteLine("InterstitialAd.Destroy");
 	}
 }

@@ -37,8 +37,9 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void PlayLoadsTheGameAndMoreGamesOnlyClicks() {
-		Assert.Equal(new[] { "Application.LoadLevel Game", "play sound", Click, "play sound", Click }, Run("GamesCalled", "MoreGamesClicked")[5..]);
+	public void PlayLoadsTheGameAndLeavingTheMenuDestroysItsAds() {
+		Assert.Equal(new[] { "play sound", Click, "Application.LoadLevel Game", "play sound", Click, "BannerView.Destroy", "InterstitialAd.Destroy" },
+			Run("MoreGamesClicked", "GamesCalled", "OnDestroy")[5..]);
 	}
 
 	[Fact]
